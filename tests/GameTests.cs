@@ -48,7 +48,7 @@ public class GameTests
 
     static void ContinueToMenu(TerminalGame game)
     {
-        game.WaitFor("ress enter to continue");
+        game.WaitFor("Please press enter to continue");
         game.Send("Enter");
         game.WaitFor("-Go Back");
     }
@@ -84,12 +84,12 @@ public class GameTests
         throw new XunitException("no customer fitted");
     }
 
-    static Item FindSale(TerminalGame game, int kind, out string shop)
+    /// <summary>Finds an item of the kind that the customer can use and afford.</summary>
+    static (string Shop, Item Item) FindSale(TerminalGame game, int kind)
     {
         bool sellable(string screen, Item item) => item.HeroType == Text(screen, "Type of Hero") && item.Price <= Number(screen, "Currency Available");
-        var found = Find(game, kind, _ => true, (screen, items) => items.Any(item => sellable(screen, item)));
-        shop = found.Shop;
-        return found.Items.First(item => sellable(found.Shop, item));
+        var (shop, items) = Find(game, kind, _ => true, (screen, items) => items.Any(item => sellable(screen, item)));
+        return (shop, items.First(item => sellable(shop, item)));
     }
 
     [Fact]
@@ -123,7 +123,7 @@ public class GameTests
         using var game = StartAtMainMenu();
         Choose(game, 0);
         game.WaitFor("-Go Back");
-        var item = FindSale(game, kind, out var before);
+        var (before, item) = FindSale(game, kind);
         game.Type(item.Slot);
         game.WaitFor("You have successfully sold " + item.Name);
         game.Send("Enter");
@@ -186,7 +186,7 @@ public class GameTests
         game.WaitFor("-Exit");
         Choose(game, 0);
         game.WaitFor("-Go Back");
-        var food = FindSale(game, 4, out _);
+        var (_, food) = FindSale(game, 4);
         game.Type(food.Slot);
         game.WaitFor("You have successfully sold");
         ContinueToMenu(game);
