@@ -95,10 +95,8 @@ public class GameTests
     [Fact]
     public void StartMenusAndExit()
     {
-        using var game = new TerminalGame();
-        game.WaitFor("Please Press Enter to Begin the Shopkeeper Game");
-        game.Send("Enter");
-        var menu = game.WaitFor("-Exit");
+        using var game = StartAtMainMenu();
+        var menu = game.Screen();
         Assert.Contains("-Open Shop\n-Check Inventory\n-Earnings\n-Exit", menu);
         Assert.Matches(@"You have \d+ minutes and \d+ seconds left to make money before curfew", menu);
         game.Send("x");
