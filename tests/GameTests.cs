@@ -19,10 +19,18 @@ public class GameTests
     static TerminalGame StartAtMainMenu()
     {
         var game = new TerminalGame();
-        game.WaitFor("Please Press Enter to Begin the Shopkeeper Game");
-        game.Send("Enter");
-        game.WaitFor("-Exit");
-        return game;
+        try
+        {
+            game.WaitFor("Please Press Enter to Begin the Shopkeeper Game");
+            game.Send("Enter");
+            game.WaitFor("-Exit");
+            return game;
+        }
+        catch
+        {
+            game.Dispose();
+            throw;
+        }
     }
 
     static string Text(string screen, string label) => Regex.Match(screen, "^" + label + ": (.+)$", RegexOptions.Multiline).Groups[1].Value;
