@@ -34,11 +34,11 @@ public sealed class TerminalGame : IDisposable
         return text;
     }
 
-    /// <summary>Polls the screen until it shows the text, and returns that screen.</summary>
-    public string WaitFor(string text, int seconds = 10)
+    /// <summary>Polls the screen for up to ten seconds until it shows the text, and returns that screen.</summary>
+    public string WaitFor(string text)
     {
         var screen = "";
-        for (var end = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < end; Thread.Sleep(100))
+        for (var end = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < end; Thread.Sleep(100))
         {
             screen = Screen();
             if (screen.Contains(text)) return screen;
