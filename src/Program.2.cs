@@ -111,10 +111,9 @@ namespace GameChallenge
         }
 
         /// <summary>
-        /// Draws an arrow-key menu and returns the highlighted index, from 0 to menuOptions.Length
-        /// - 1. If time runs out before Enter is pressed, it returns whatever is highlighted at
-        /// that moment. Callers must check the deadline again and must not treat the result as a
-        /// confirmed choice.
+        /// Draws an arrow-key menu and returns the index chosen with Enter, from 0 to
+        /// menuOptions.Length - 1. If time runs out before Enter is pressed, it returns -1, which
+        /// matches no option, so callers take no action on it.
         /// </summary>
         public static int Menu(String[] menuOptions)
         {
@@ -193,7 +192,7 @@ namespace GameChallenge
             // This value is computed but not used, so the cursor position after the menu has no
             // effect on the result.
             int end = Console.CursorTop;
-            return selectedIndex;
+            return selected ? selectedIndex : -1;
         }
 
         /// <summary>
