@@ -5,13 +5,17 @@ namespace GameChallenge.Tests;
 
 /// <summary>
 /// The built game under Mono in its own detached tmux session, driven as a player drives it.
+/// Each game has a tmux server of its own (-S), as a server left with no session exits, and a
+/// new session asked of it while it exits is lost.
 /// </summary>
 public sealed class TerminalGame : IDisposable
 {
     readonly string session = "game-" + Guid.NewGuid().ToString("N");
+    readonly string socket;
 
     public TerminalGame()
     {
+        socket = Path.Combine(Path.GetTempPath(), session);
         // AppContext.BaseDirectory is tests/bin/CONFIGURATION/net10.0/.
         var output = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
         var exe = Path.Combine(output.Parent!.Parent!.Parent!.Parent!.FullName, "src", "bin", output.Parent.Name, "net48", "GameChallenge.exe");
@@ -28,7 +32,7 @@ public sealed class TerminalGame : IDisposable
 
     public string Screen()
     {
-        using var tmux = Process.Start(new ProcessStartInfo("tmux", ["capture-pane", "-p", "-t", session]) { RedirectStandardOutput = true })!;
+        using var tmux = Process.Start(new ProcessStartInfo("tmux", ["-S", socket, "capture-pane", "-p", "-t", session]) { RedirectStandardOutput = true })!;
         var text = tmux.StandardOutput.ReadToEnd();
         tmux.WaitForExit();
         return text;
@@ -46,12 +50,16 @@ public sealed class TerminalGame : IDisposable
         throw new XunitException($"\"{text}\" never came; the screen was:\n{screen}");
     }
 
-    static int Tmux(params string[] args)
+    int Tmux(params string[] args)
     {
-        using var tmux = Process.Start(new ProcessStartInfo("tmux", args) { RedirectStandardError = true })!;
+        using var tmux = Process.Start(new ProcessStartInfo("tmux", ["-S", socket, .. args]) { RedirectStandardError = true })!;
         tmux.WaitForExit();
         return tmux.ExitCode;
     }
 
-    public void Dispose() => Tmux("kill-session", "-t", session);
+    public void Dispose()
+    {
+        Tmux("kill-session", "-t", session);
+        File.Delete(socket);
+    }
 }
