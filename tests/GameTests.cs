@@ -148,9 +148,10 @@ public class GameTests
         using var game = StartAtMainMenu();
         Choose(game, 0);
         game.WaitFor("-Go Back");
-        // Armor costs 200 to 299, so a customer with less can buy none of it.
-        var (shop, armor) = Find(game, 1, screen => Number(screen, "Currency Available") < 200,
-            (screen, items) => items.Any(item => item.HeroType == Text(screen, "Type of Hero")) && items.Any(item => item.HeroType != Text(screen, "Type of Hero")));
+        // Armor costs 200 to 299, so a customer with less can buy none of it. One customer may
+        // not do for both refusals, as all five pieces may be for one hero type.
+        bool poor(string screen) => Number(screen, "Currency Available") < 200;
+        var (shop, armor) = Find(game, 1, poor, (screen, items) => items.Any(item => item.HeroType != Text(screen, "Type of Hero")));
         game.Type("abc");
         game.WaitFor("abc\nYou have not made a valid selection");
         game.Type("9");
@@ -158,7 +159,7 @@ public class GameTests
         game.Type(armor.First(item => item.HeroType != Text(shop, "Type of Hero")).Slot);
         game.WaitFor("This customer is not properly trained for this item");
         ContinueToMenu(game);
-        List(game, 1);
+        (shop, armor) = Find(game, 1, poor, (screen, items) => items.Any(item => item.HeroType == Text(screen, "Type of Hero")));
         game.Type(armor.First(item => item.HeroType == Text(shop, "Type of Hero")).Slot);
         game.WaitFor("Your customer does not have enough money");
         ContinueToMenu(game);
