@@ -189,9 +189,6 @@ namespace GameChallenge
                 Console.SetCursorPosition(0,start);
             }
 
-            // This value is computed but not used, so the cursor position after the menu has no
-            // effect on the result.
-            int end = Console.CursorTop;
             return selected ? selectedIndex : -1;
         }
 
