@@ -761,9 +761,9 @@ namespace GameChallenge
                 Console.WriteLine("You currently have " + emptyStock + " empty spaces for weapons, would you like to restock?\r\nThis will cost you 100 currency vouchers per item.\r\n\r\n");
                 // Index 0 is "Yes" in yesNo. Any other result, including one returned because time
                 // ran out, counts as declining.
-                int cost = Menu(yesNo);
+                int answer = Menu(yesNo);
                 int added = 0;
-                if (cost == 0)
+                if (answer == 0)
                 {
                     Console.Clear();
                     for (int i = 0; i < openedStore.CurWeapons.Length; i++)
@@ -829,10 +829,10 @@ namespace GameChallenge
             else
             {
                 Console.WriteLine("You currently have " + emptyStock + " empty spaces for armor, would you like to restock?\r\nThis will cost you 65 currency vouchers per item.\r\n\r\n");
-                int cost = Menu(yesNo);
+                int answer = Menu(yesNo);
                 int added = 0;
 
-                if (cost == 0)
+                if (answer == 0)
                 {
                     Console.Clear();
                     for (int i = 0; i < openedStore.CurArmor.Length; i++)
@@ -896,10 +896,10 @@ namespace GameChallenge
             else
             {
                 Console.WriteLine("You currently have " + emptyStock + " empty spaces for trinkets, would you like to restock?\r\nThis will cost you 30 currency vouchers per item.\r\n\r\n");
-                int cost = Menu(yesNo);
+                int answer = Menu(yesNo);
                 int added = 0;
 
-                if (cost == 0)
+                if (answer == 0)
                 {
                     Console.Clear();
                     for (int i = 0; i < openedStore.CurTrinkets.Length; i++)
@@ -963,9 +963,9 @@ namespace GameChallenge
             else
             {
                 Console.WriteLine("You currently have " + emptyStock + " empty spaces for potions, would you like to restock?\r\nThis will cost you 20 currency vouchers per item.\r\n\r\n");
-                int cost = Menu(yesNo);
+                int answer = Menu(yesNo);
                 int added = 0;
-                if (cost == 0)
+                if (answer == 0)
                 {
                     Console.Clear();
                     for (int i = 0; i < openedStore.CurPotions.Length; i++)
@@ -1029,9 +1029,9 @@ namespace GameChallenge
             else
             {
                 Console.WriteLine("You currently have " + emptyStock + " empty spaces for food, would you like to restock?\r\nThis will cost 10 currency vouchers per item.\r\n\r\n");
-                int cost = Menu(yesNo);
+                int answer = Menu(yesNo);
                 int added = 0;
-                if (cost == 0)
+                if (answer == 0)
                 {
                     Console.Clear();
                     for (int i = 0; i < openedStore.CurFood.Length; i++)
